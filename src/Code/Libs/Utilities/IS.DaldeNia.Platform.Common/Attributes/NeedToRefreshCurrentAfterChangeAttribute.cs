@@ -1,0 +1,10 @@
+namespace IS.DaldeNia.Platform.Common.Attributes
+{
+    public class NeedToRefreshCurrentAfterChangeAttribute : System.Attribute
+    {
+        public NeedToRefreshCurrentAfterChangeAttribute() : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace IS.DaldeNia.Platform.Common.Attributes
+{
+    public class NotToUpperAttribute : System.Attribute
+    {
+        public NotToUpperAttribute() : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace IS.DaldeNia.Platform.Common.Configuration.Attributes
+{
+    public class ConfigurationFormAttribute : Attribute
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace IS.DaldeNia.Platform.Common
+{
+    public class PropertyInfoWithState
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace IS.DaldeNia.Platform.Common
+{
+    public interface IPropertyName
+    {
+        bool IsUsed { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace IS.DaldeNia.Platform.Common
+{
+    public enum TextCase
+    {
+        Nominative,
+        Genitive,
+        Dative,
+        Accusative,
+        Instrumental,
+        Prepositional,
+        GenitiveMany
+    }
+}
