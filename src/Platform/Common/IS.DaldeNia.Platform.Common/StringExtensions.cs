@@ -95,7 +95,7 @@ namespace IS.DaldeNia.Platform.Common
                     resultStr += string.IsNullOrEmpty(divideWith) ? (val + ",") : (val + divideWith);
                 }
             }
-            resultStr = resultStr.Substring(0, resultStr.Length - 1);
+            resultStr = resultStr.Substring(0, resultStr.Length - (string.IsNullOrEmpty(divideWith) ? 1 : divideWith.Length));
 
             if (!string.IsNullOrEmpty(padRight))
             {

@@ -712,14 +712,14 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         /// <param name="font"></param>
         private static void PickUpSpaces(ref StringBuilder text, Font font, int len)
         {
-            Size ss = System.Windows.Forms.TextRenderer.MeasureText(text.ToString(), font);
+            Size ss = MeasureWithTrailingSpaces(text.ToString(), font);
 
             if (ss.Width <= len)
             {
                 do
                 {
                     text.Append(' ');
-                    ss = System.Windows.Forms.TextRenderer.MeasureText(text.ToString(), font);
+                    ss = MeasureWithTrailingSpaces(text.ToString(), font);
                 } while (ss.Width <= len);
                 text.Remove(text.Length - 1, 1);
             }
@@ -728,11 +728,22 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                 while (text[text.Length - 1] == ' ')
                 {
                     text.Remove(text.Length - 1, 1);
-                    ss = System.Windows.Forms.TextRenderer.MeasureText(text.ToString(), font);
+                    ss = MeasureWithTrailingSpaces(text.ToString(), font);
                     if (ss.Width <= len)
                         break;
                 }
             }
+        }
+
+        /// <summary>
+        /// Размер текста с учётом пробелов в конце (TextRenderer в Mono их не меряет):
+        /// меряем текст с символом "|" в конце и вычитаем собственную ширину этого символа
+        /// </summary>
+        private static Size MeasureWithTrailingSpaces(string text, Font font)
+        {
+            Size size = System.Windows.Forms.TextRenderer.MeasureText(text + "|", font);
+            size.Width -= System.Windows.Forms.TextRenderer.MeasureText("||", font).Width - System.Windows.Forms.TextRenderer.MeasureText("|", font).Width;
+            return size;
         }
 
         /// <summary>
@@ -809,7 +820,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                 return string.Empty;
             }
 
-            return s.PadLeft(6, '0');
+            return s.PadLeft(count, '0');
         }
 
         /// <summary>
