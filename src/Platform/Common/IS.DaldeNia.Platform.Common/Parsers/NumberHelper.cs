@@ -197,6 +197,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                             case 4:
                                 result = result + " " + Nominals[i, 1] + " ";
                                 break;
+                            case 0:
                             case 5:
                             case 6:
                             case 7:
