@@ -712,14 +712,15 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         /// <param name="font"></param>
         private static void PickUpSpaces(ref StringBuilder text, Font font, int len)
         {
-            Size ss = MeasureWithTrailingSpaces(text.ToString(), font);
+            int barWidth = System.Windows.Forms.TextRenderer.MeasureText("||", font).Width - System.Windows.Forms.TextRenderer.MeasureText("|", font).Width;
+            Size ss = MeasureWithTrailingSpaces(text.ToString(), font, barWidth);
 
             if (ss.Width <= len)
             {
                 do
                 {
                     text.Append(' ');
-                    ss = MeasureWithTrailingSpaces(text.ToString(), font);
+                    ss = MeasureWithTrailingSpaces(text.ToString(), font, barWidth);
                 } while (ss.Width <= len);
                 text.Remove(text.Length - 1, 1);
             }
@@ -728,7 +729,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                 while (text[text.Length - 1] == ' ')
                 {
                     text.Remove(text.Length - 1, 1);
-                    ss = MeasureWithTrailingSpaces(text.ToString(), font);
+                    ss = MeasureWithTrailingSpaces(text.ToString(), font, barWidth);
                     if (ss.Width <= len)
                         break;
                 }
@@ -737,12 +738,12 @@ namespace IS.DaldeNia.Platform.Common.Parsers
 
         /// <summary>
         /// Размер текста с учётом пробелов в конце (TextRenderer в Mono их не меряет):
-        /// меряем текст с символом "|" в конце и вычитаем собственную ширину этого символа
+        /// меряем текст с символом "|" в конце и вычитаем собственную ширину этого символа (barWidth)
         /// </summary>
-        private static Size MeasureWithTrailingSpaces(string text, Font font)
+        private static Size MeasureWithTrailingSpaces(string text, Font font, int barWidth)
         {
             Size size = System.Windows.Forms.TextRenderer.MeasureText(text + "|", font);
-            size.Width -= System.Windows.Forms.TextRenderer.MeasureText("||", font).Width - System.Windows.Forms.TextRenderer.MeasureText("|", font).Width;
+            size.Width -= barWidth;
             return size;
         }
 
