@@ -22,6 +22,12 @@ namespace IS.DaldeNia.Platform.Common.Tests
             Assert.Equal("Ильиной Любовью Петровной", FioCaseHelper.GetInstrumental("Ильина Любовь Петровна"));
             Assert.Equal("Пушкине Александре Сергеевиче", FioCaseHelper.GetPrepositional("Пушкин Александр Сергеевич"));
             Assert.Equal("Гончаренко Василия Ивановича", FioCaseHelper.GetGenitive("Гончаренко Василий Иванович"));
+            Assert.Equal("Орловым Павлом Ильичем", FioCaseHelper.GetInstrumental("Орлов Павел Ильич"));
+            Assert.Equal("ОРЛОВА ПАВЛА ИЛЬИЧА", FioCaseHelper.GetGenitive("ОРЛОВ ПАВЕЛ ИЛЬИЧ"));
+            Assert.Equal("Львове Льве Петровиче", FioCaseHelper.GetPrepositional("Львов Лев Петрович"));
+            Assert.Equal("Гоголю Петру Ильичу", FioCaseHelper.GetDative("Гоголь Пётр Ильич"));
+            Assert.Equal("Гоголем Петром Ильичем", FioCaseHelper.GetInstrumental("Гоголь Петр Ильич"));
+            Assert.Equal("Гоголь Анны Ивановны", FioCaseHelper.GetGenitive("Гоголь Анна Ивановна"));
         }
 
         [Fact]

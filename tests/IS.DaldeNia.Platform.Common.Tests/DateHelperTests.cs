@@ -79,6 +79,10 @@ namespace IS.DaldeNia.Platform.Common.Tests
         [InlineData(21, "день", "час")]
         [InlineData(22, "дня", "часа")]
         [InlineData(25, "дней", "часов")]
+        [InlineData(101, "день", "час")]
+        [InlineData(111, "дней", "часов")]
+        [InlineData(112, "дней", "часов")]
+        [InlineData(122, "дня", "часа")]
         public void CountWordAgreesWithNumber(int count, string day, string hour)
         {
             Assert.Equal(day, DateHelper.GetStringCountDay(count));

@@ -250,6 +250,7 @@ namespace IS.DaldeNia.Platform.Common
         public static string GetStringCountDay(int day)
         {
             // ".день,дня,дней";
+            day %= 100;
             string text = String.Empty;
             int lastLetter = Int32.Parse(day.ToString()[day.ToString().Length -1].ToString());
 
@@ -264,6 +265,7 @@ namespace IS.DaldeNia.Platform.Common
 
         public static string GetStringCountHours(int hour)
         {
+            hour %= 100;
             string text = String.Empty;
             int lastLetter = Int32.Parse(hour.ToString()[hour.ToString().Length - 1].ToString());
 
