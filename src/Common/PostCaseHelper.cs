@@ -102,12 +102,14 @@ namespace IS.DaldeNia.Platform.Common
                     if (string.IsNullOrWhiteSpace(key))
                         throw new ApplicationException("Пустая запись в словаре склонений должности!");
 
+                    int start = 0;
                     for (int i = 0; i < 5; i++)
                     {
-                        int index = post.IndexOf(key, StringComparison.CurrentCultureIgnoreCase);
+                        int index = post.IndexOf(key, start, StringComparison.CurrentCultureIgnoreCase);
 
                         if (index <= -1)
                             break;
+                        start = index + 1;
 
                         if (caseDictionary[key].ContainsKey(toCase))
                         {

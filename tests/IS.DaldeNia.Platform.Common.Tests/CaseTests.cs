@@ -44,6 +44,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
         {
             Assert.Equal("Начальнику отдела, главному специалисту", PostCaseHelper.GetDative("Начальник отдела, главный специалист"));
             Assert.Equal("ИНСПЕКТОРОМ ДПС", PostCaseHelper.GetInstrumental("ИНСПЕКТОР ДПС"));
+            Assert.Equal("инженера-инспектора и инспектора", PostCaseHelper.GetGenitive("инженер-инспектор и инспектор"));
         }
     }
 }

@@ -27,6 +27,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
             Assert.Throws<ApplicationException>(() => new DictionaryMapper<string, string>(new Dictionary<string, string>()).Map("В"));
             Assert.Throws<ApplicationException>(() => new DictionaryMapper<string, string>(new Dictionary<string, string>()).Map(null));
             Assert.Throws<ApplicationException>(() => new DictionaryMapper<string, string>().Map("В"));
+            Assert.Throws<ApplicationException>(() => new DictionaryMapper<string, int>(Codes).Map("В"));
         }
 
         [Fact]

@@ -55,7 +55,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
         [Fact]
         public void SmallFormatters()
         {
-            Assert.Equal("<Data><Item>1</Item><Item>Рога  копыта</Item></Data>", XmlHelper.BuildXmlString(new[] { "1", "Рога & копыта" }));
+            Assert.Equal("<Data><Item>1</Item><Item>Рога &amp; &lt;копыта&gt;</Item></Data>", XmlHelper.BuildXmlString(new[] { "1", "Рога & <копыта>" }));
             Assert.Equal("<Root></Root>", XmlHelper.BuildXmlString("Root", new string[0]));
             Assert.Equal("#FF1002", ColorHelper.ColorHexConverter(Color.FromArgb(255, 16, 2)));
             Assert.Equal(Path.Combine("data", "forms"), PathHelper.RemoveTrailingPathDelimeter(Path.Combine("data", "forms") + Path.DirectorySeparatorChar));

@@ -11,10 +11,10 @@ namespace IS.DaldeNia.Platform.Common.Tests
     {
         private const string Paragraph = "Свидетельство о регистрации выдано";
 
-        private static List<string> Split(string paragraph, out bool fitText)
+        private static List<string> Split(string paragraph, out bool fitText, float fontSize = 10)
         {
             var lines = new List<StringBuilder>();
-            var font = new Font(FontFamily.GenericSansSerif, 10);
+            var font = new Font(FontFamily.GenericSansSerif, fontSize);
             StringParser.GetSplit(out fitText, paragraph, new[] { 200, 200 }, ref lines, ref font);
             return lines.Select(x => x.ToString()).ToList();
         }
@@ -28,6 +28,8 @@ namespace IS.DaldeNia.Platform.Common.Tests
             Assert.Equal(2, lines.Count);
             Assert.All(lines, x => Assert.EndsWith(" ", x));
             Assert.Equal(Paragraph, string.Join(" ", lines.Select(x => x.Trim())));
+            // Шрифт уже не больше минимального (8): разбивается этим шрифтом
+            Assert.Equal(Paragraph, string.Join(" ", Split(Paragraph, out fitText, 8).Select(x => x.Trim())).Trim());
         }
 
         [Fact]

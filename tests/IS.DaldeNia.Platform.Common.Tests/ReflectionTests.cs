@@ -23,6 +23,8 @@ namespace IS.DaldeNia.Platform.Common.Tests
 
             public long Year { get; set; }
 
+            public int Doors { get; set; }
+
             public DateTime? Registered { get; set; }
 
             public List<string> Marks { get; set; }
@@ -78,6 +80,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
         {
             Assert.Equal("Model", ReflectionHelper.GetPropertyName<Car>(x => x.Model));
             Assert.Equal("Year", ReflectionHelper.GetPropertyName<Car>(x => x.Year));
+            Assert.Equal("Doors", ReflectionHelper.GetPropertyName<Car>(x => x.Doors));
             Assert.Equal("Registered", ReflectionHelper.GetPropertyName<Car>(x => x.Registered));
             Assert.True(typeof(int).IsSimpleType());
             Assert.True(typeof(string).IsSimpleType());
@@ -94,6 +97,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
             Assert.False(ReflectionHelper.ObjectsEqual(one, new Car { Model = "Лада", Year = 2021 }));
             Assert.False(ReflectionHelper.ObjectsEqual(one, new Car { Year = 2020 }));
             Assert.True(ReflectionHelper.ObjectsEqual(one, new Car { Model = "Волга", Year = 2020 }, new[] { "Model" }));
+            Assert.True(ReflectionHelper.ObjectsEqual(new Car { Marks = new List<string>() }, new Car { Marks = new List<string>() }));
             Assert.Throws<ApplicationException>(() => ReflectionHelper.ObjectsEqual(null, one));
             Assert.Throws<ApplicationException>(() => ReflectionHelper.ObjectsEqual(one, null));
             Assert.Throws<ApplicationException>(() => ReflectionHelper.ObjectsEqual(one, new Trailer()));

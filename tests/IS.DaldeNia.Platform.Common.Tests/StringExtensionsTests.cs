@@ -45,6 +45,7 @@ namespace IS.DaldeNia.Platform.Common.Tests
             var values = new List<int?> { 1, null, 2, 3 };
             Assert.Equal("1,2,3", StringExtensions.TransformListToString(values));
             Assert.Equal("(1, 2, 3)", StringExtensions.TransformListToString(values, "(", ")", ", "));
+            Assert.Equal("()", StringExtensions.TransformListToString(new List<int?> { null }, "(", ")"));
         }
 
         [Fact]

@@ -338,7 +338,7 @@ namespace IS.DaldeNia.Platform.Common
         {
             if (dt < GtnBeginDate)
             {
-                throw new ArgumentOutOfRangeException(
+                throw new ArgumentOutOfRangeException(nameof(dt),
                     "Дата выходит за границы допустимого диапазона (< " + GtnBeginDate.ToShortDateString() + ")");
             }
         }

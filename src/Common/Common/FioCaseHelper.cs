@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace IS.DaldeNia.Platform.Common
 {
@@ -108,7 +109,7 @@ namespace IS.DaldeNia.Platform.Common
                     return name;
                 }
 
-                return GetCase(surname, firstname, middlename, toCase);
+                return GetCase(surname, firstname, middlename, toCase) + string.Concat(fioArray.Skip(3).Select(x => " " + x));
             }
             catch (Exception e)
             {

@@ -25,7 +25,7 @@ namespace IS.DaldeNia.Platform.Common
 
         public static string GetPropertyName<T, T1>(Expression<Func<T, T1>> action)
         {
-            return ((MemberExpression)action.Body).Member.Name;
+            return ((MemberExpression)((action.Body as UnaryExpression)?.Operand ?? action.Body)).Member.Name;
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace IS.DaldeNia.Platform.Common
                 if (one.GetType() != two.GetType())
                     throw new ApplicationException(string.Format("Попытка сравнить объекты разных типов: {0} и {1}.", one.GetType().Name,two.GetType().Name));
 
-                var properties = one.GetType().GetProperties().ToList();
+                var properties = one.GetType().GetProperties().Where(x => x.PropertyType.IsSimpleType() && x.GetIndexParameters().Length == 0).ToList();
 
                 if (excludeFields != null)
                     foreach (var exclude in excludeFields.ToList())

@@ -26,6 +26,7 @@ namespace IS.DaldeNia.Platform.Common
         {
             this.mapDictionary = mapDictionary;
             this.commonDefaultValue = defaultValue;
+            this.hasCommonDefaultValue = defaultValue != null;
         }
 
         /// <summary>
@@ -41,6 +42,11 @@ namespace IS.DaldeNia.Platform.Common
         /// Значение по умолчанию для словаря
         /// </summary>
         protected T1 commonDefaultValue { get; set; }
+
+        /// <summary>
+        /// Задано ли значение по умолчанию (для типов-значений commonDefaultValue не бывает null)
+        /// </summary>
+        private bool hasCommonDefaultValue;
 
         /// <summary>
         /// Словарь для мапинга
@@ -90,13 +96,13 @@ namespace IS.DaldeNia.Platform.Common
                     throw new ApplicationException("Передан пустой mapDictionary!");
 
                 if (val == null)
-                    if (this.commonDefaultValue != null)
+                    if (this.hasCommonDefaultValue)
                         return this.commonDefaultValue;
                     else
                         throw new ApplicationException("Передано пустое значение val для маппинга!");
 
                 if (!this.mapDictionary.ContainsKey(val))
-                    if (this.commonDefaultValue != null)
+                    if (this.hasCommonDefaultValue)
                         return this.commonDefaultValue;
                     else
                         throw new ApplicationException($"Значение {val} не найдено в mapDictionary {this.GetType().Name}.");

@@ -95,7 +95,8 @@ namespace IS.DaldeNia.Platform.Common
                     resultStr += string.IsNullOrEmpty(divideWith) ? (val + ",") : (val + divideWith);
                 }
             }
-            resultStr = resultStr.Substring(0, resultStr.Length - (string.IsNullOrEmpty(divideWith) ? 1 : divideWith.Length));
+            if (values.Any(x => x != null))
+                resultStr = resultStr.Substring(0, resultStr.Length - (string.IsNullOrEmpty(divideWith) ? 1 : divideWith.Length));
 
             if (!string.IsNullOrEmpty(padRight))
             {
@@ -171,7 +172,7 @@ namespace IS.DaldeNia.Platform.Common
             var up_text = text?.ToUpper();
             search = search?.ToUpper();
 
-            int pos = up_text.IndexOf(search);
+            int pos = up_text?.IndexOf(search) ?? -1;
             if (pos < 0)
             {
                 return text;

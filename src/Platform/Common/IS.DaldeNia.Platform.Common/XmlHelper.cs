@@ -16,13 +16,12 @@ namespace IS.DaldeNia.Platform.Common
             xml.AppendFormat("<{0}>", xmlRootName);
             for (int i = 0; i < values.Length; i++)
             {
-                xml.AppendFormat("<Item>{0}</Item>", values[i]);
+                xml.AppendFormat("<Item>{0}</Item>", System.Security.SecurityElement.Escape(values[i]));
             }
             xml.AppendFormat("</{0}>", xmlRootName);
 
             string xmlData = xml.ToString();
 
-            xmlData = xmlData.Replace("&", "");
             return xmlData;
         }
     }

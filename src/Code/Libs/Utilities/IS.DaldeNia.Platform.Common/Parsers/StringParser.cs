@@ -477,17 +477,18 @@ namespace IS.DaldeNia.Platform.Common.Parsers
             //Номер элемента StringBuilder-а в строке в который вставляемся
             int lastIdSpace;
             //Мелкость шрифта
-            Font newFontBookmark;
+            Font newFontBookmark = null;
             //Рез-тат заполнения параграфа пробелами
             StringBuilder lineText = new StringBuilder();
 
             //Основной цикл
             float sizeFont = fontBookmark.Size;
             bool flagStop = false;
-            for (; (sizeFont > minFontSize) && (!flagStop); sizeFont -= 0.5f)
+            for (; (id < 0 || sizeFont > minFontSize) && (!flagStop); sizeFont -= 0.5f)
             {
                 bool flagStopTempOne = false;
                 pos = 0;
+                newFontBookmark?.Dispose();
                 newFontBookmark = new Font(fontBookmark.Name, sizeFont, fontBookmark.Style);
                 countList = pixelsLines.Length;
                 pixelsLineInLine.Clear();
@@ -635,6 +636,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
 
 
             }
+            newFontBookmark?.Dispose();
 
             //Если we записали sizePage = 0 - значит записали в последнюю строку
             int sizePageMin = id;
@@ -642,7 +644,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
             if (cropText)
             {
                 //Уменьшаем размер шрифта до подходящего
-                fontBookmark = new Font(fontBookmark.Name, sizeFont, fontBookmark.Style);
+                fontBookmark = new Font(fontBookmark.Name, sizeFont + 0.5f, fontBookmark.Style);
             }
             else
             {
