@@ -213,7 +213,7 @@ namespace IS.DaldeNia.Platform.Common
         {
             var year = date.Year;
             var month = date.Month;
-            return new DateTime(year, month, 1); ;
+            return new DateTime(year, month, 1);
             
         }
         public static DateTime GetEndMonth (DateTime date)
@@ -284,30 +284,30 @@ namespace IS.DaldeNia.Platform.Common
         /// <returns>Квартал</returns>
         public static decimal GetDateQuarterly(out DateTime beginDate, out DateTime endDate)
         {
-            decimal Month = Math.Ceiling((decimal)DateTime.Now.Month / 3);
-            if (Month == 1)
+            decimal quarter = Math.Ceiling((decimal)DateTime.Now.Month / 3);
+            if (quarter == QuarterlyConst.FirstQuarter)
             {
                 beginDate = StartOfDay(new DateTime(DateTime.Now.AddYears(-1).Year, 10, 1));
                 endDate = EndOfDay(GetEndMonth(beginDate.AddMonths(2)));
             }
-            else if (Month == 2)
+            else if (quarter == QuarterlyConst.SecondQuarter)
             {
                 beginDate = StartOfDay(new DateTime(DateTime.Now.Year, 1, 1));
                 endDate = EndOfDay(GetEndMonth(beginDate.AddMonths(2)));
             }
-            else if (Month == 3)
+            else if (quarter == QuarterlyConst.ThirdQuarter)
             {
                 beginDate = StartOfDay(new DateTime(DateTime.Now.Year, 4, 1));
                 endDate = EndOfDay(GetEndMonth(beginDate.AddMonths(2)));
             }
-            else if (Month == 4)
+            else if (quarter == QuarterlyConst.FourthQuarter)
             {
                 beginDate = StartOfDay(new DateTime(DateTime.Now.Year, 7, 1));
                 endDate = EndOfDay(GetEndMonth(beginDate.AddMonths(2)));
             }
             else
                 throw new Exception("Ошибка при получении начальной и конечной даты квартала.");
-            return Month == 1 ? 4 : Month - 1;
+            return quarter == QuarterlyConst.FirstQuarter ? QuarterlyConst.FourthQuarter : quarter - 1;
         }
 
         /// <summary>
@@ -318,14 +318,14 @@ namespace IS.DaldeNia.Platform.Common
         public static DateTime? GetStartDateNextQuarterly(DateTime sendDate)
         {
             DateTime? sendDateNextQuartely = null;
-            decimal Month = Math.Ceiling((decimal)DateTime.Now.Month / 3);
-            if (Month == 1)
+            decimal quarter = Math.Ceiling((decimal)DateTime.Now.Month / 3);
+            if (quarter == QuarterlyConst.FirstQuarter)
                 sendDateNextQuartely = new DateTime(DateTime.Now.Year, 4, 1, sendDate.Hour,sendDate.Minute,sendDate.Second);
-            else if (Month == 2)
+            else if (quarter == QuarterlyConst.SecondQuarter)
                 sendDateNextQuartely = new DateTime(DateTime.Now.Year, 7, 1, sendDate.Hour, sendDate.Minute, sendDate.Second);
-            else if (Month == 3)
+            else if (quarter == QuarterlyConst.ThirdQuarter)
                 sendDateNextQuartely = new DateTime(DateTime.Now.Year, 10, 1, sendDate.Hour, sendDate.Minute, sendDate.Second);
-            else if (Month == 4)
+            else if (quarter == QuarterlyConst.FourthQuarter)
                 sendDateNextQuartely = new DateTime(DateTime.Now.AddYears(1).Year, 1, 1, sendDate.Hour, sendDate.Minute, sendDate.Second);
             return sendDateNextQuartely;
         }
