@@ -133,27 +133,27 @@ namespace IS.DaldeNia.Platform.Common
             var cyr_regex = new System.Text.RegularExpressions.Regex(@"[А-Яа-я]");
             var lat_regex = new System.Text.RegularExpressions.Regex(@"[A-Za-z]");
             Func<string, bool> isNeedToCheckSubstr = (string s) => false;
-            bool? isFirstCyrillic = null;
+            bool? isFirstLatin = null;
 
             for (int index = 0; index < arg.Length; index++)
             {
                 if (lat_regex.IsMatch(arg.Substring(index, 1)))
                 {
-                    isFirstCyrillic = true;
+                    isFirstLatin = true;
                     break;
                 }
                 else if (cyr_regex.IsMatch(arg.Substring(index, 1)))
                 {
-                    isFirstCyrillic = false;
+                    isFirstLatin = false;
                     break;
                 }
             }
 
-            if (isFirstCyrillic != null)
+            if (isFirstLatin != null)
             {
-                if (isFirstCyrillic == true) 
+                if (isFirstLatin == true) 
                     isNeedToCheckSubstr = (substr) => cyr_regex.IsMatch(substr);
-                if (isFirstCyrillic == false) 
+                if (isFirstLatin == false) 
                     isNeedToCheckSubstr = (substr) => lat_regex.IsMatch(substr);
 
                 for (int index = 1; index < arg.Length; index++)
