@@ -305,11 +305,11 @@ namespace IS.DaldeNia.Platform.Common.Parsers
             double sumLength = lengths.Aggregate((a, b) => a + b);
 
             // Рассчитываем в процентном соотношении размеры переданных долей
-            lengths = lengths.Select(a => (a) / sumLength)
+            lengths = lengths.Select(a => a / sumLength)
                  // Берём первые n - 1 долей для разделения текста на равные куски
                  .Take(count - 1)
                  // Восстанавливаем размеры долей текста исходя из процентного соотношения найденного выше
-                 .Select(p => (int)Math.Round((str.Length) * p)).ToArray();
+                 .Select(p => (int)Math.Round(str.Length * p)).ToArray();
 
             // оставшаяся доля берётся за n-ую долю
 
@@ -344,8 +344,8 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         /// <returns>Текст или String.Empty</returns>
         public static String RemoveSeparatorsIfEmpty(String text)
         {
-            if (String.IsNullOrWhiteSpace(text.Replace(Convert.ToString(','), string.Empty).Replace(Convert.ToString(';'),
-                string.Empty).Replace(Convert.ToString('.'), string.Empty)))
+            if (String.IsNullOrWhiteSpace(text.Replace(",", string.Empty).Replace(";",
+                string.Empty).Replace(".", string.Empty)))
             {
                 return string.Empty;
             }
@@ -383,12 +383,12 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                 //Делаем попытку распилить текст уменьшая мелкость
                 int j;
                 bool flag = false;
-                for (int j50 = 5; (j50 <= 50) && (!flag); j50 += 5)
+                for (int addPercent = 5; (addPercent <= 50) && (!flag); addPercent += 5)
                 {
                     j = 0;
                     while (j < cPixelsLine)
                     {
-                        pixelsLine[j] = (int)((pixelsLines[j] / 100d) * (100 + j50) + 0.5);
+                        pixelsLine[j] = (int)((pixelsLines[j] / 100d) * (100 + addPercent) + 0.5);
                         j++;
                     }
                     str = GetSplit(paragraph, pixelsLine, ref lineParagraph, ref fontBookmark, cropText = false, minFontSize,
@@ -496,7 +496,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                 id++;
                 //Задаём противнешнего массива новый внутренний массив строк
                 newStringLine.Add(new List<StringBuilder>());
-                for (index = (0); index < countList; index++)
+                for (index = 0; index < countList; index++)
                     newStringLine[id].Add(new StringBuilder());
                 //Заполняем все ячейки, во внутренний массив
                 for (index = 0; index < countList; index++)
@@ -507,7 +507,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                     if (addSpaces)
                     {
                         //Ячейка, которую мы заполняем = той, которую пытались заполнить
-                        newStringLine[id][index].Append((paragraph.Substring(pos, lastIdSpaseLine - pos + 1)));
+                        newStringLine[id][index].Append(paragraph.Substring(pos, lastIdSpaseLine - pos + 1));
                         //Номер элемента StringBuilder-а в строке в который вставляемся
                         lastIdSpace = newStringLine[id][index].Length - 1;
                         //Разделяем слова или нет?
@@ -537,7 +537,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                         {
                             lastIdSpaseLine = pos + GetLenLine(pixelsLineInLine[index], newFontBookmark, paragraph.Substring(pos));
                             newStringLine[id][index].Clear();
-                            newStringLine[id][index].Append((paragraph.Substring(pos, lastIdSpaseLine - pos + 1)));
+                            newStringLine[id][index].Append(paragraph.Substring(pos, lastIdSpaseLine - pos + 1));
                             lastIdSpace = newStringLine[id][index].Length - 1;
                         }
 
@@ -578,7 +578,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
                         }
 
                         //Просто вставляем в строку
-                        newStringLine[id][index].Append((paragraph.Substring(pos, lastIdSpaseLine - pos + 1)));
+                        newStringLine[id][index].Append(paragraph.Substring(pos, lastIdSpaseLine - pos + 1));
                         //Номер элемента StringBuilder-а в строке в который вставляемся
                         lastIdSpace = newStringLine[id][index].Length - 1;
                     }
@@ -638,7 +638,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
             }
             newFontBookmark?.Dispose();
 
-            //Если we записали sizePage = 0 - значит записали в последнюю строку
+            //Если мы записали sizePage = 0 - значит записали в последнюю строку
             int sizePageMin = id;
 
             if (cropText)
@@ -692,7 +692,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         {
             StringBuilder line = new StringBuilder(text);
 
-            for (int i = (line.Length - 1); i >= (0); i--)
+            for (int i = line.Length - 1; i >= 0; i--)
             {
                 if (System.Windows.Forms.TextRenderer.MeasureText(line.ToString(), font).Width < lineLen)
                 {
