@@ -9,7 +9,7 @@ namespace IS.DaldeNia.Platform.Common
         public bool IsHasAttribute(System.Type classType, System.Attribute attribute)
         {
             //Перебор атрибутов
-            foreach (System.Attribute attributeFromSource in classType.GetCustomAttributes(false).ToList())
+            foreach (System.Attribute attributeFromSource in classType.GetCustomAttributes(false))
             {
                 //Если атрибут искомого типа
                 if (attribute.GetType().IsEquivalentTo(attributeFromSource.GetType()))
@@ -76,7 +76,6 @@ namespace IS.DaldeNia.Platform.Common
             return
                 t.GetProperties()
                     .Where(x => !attribute.GetType().IsEquivalentTo(x.GetType()))
-                    .ToArray()
                     .Where(x => !System.Attribute.IsDefined(x, checkType, false))
                     .ToArray();
         }
@@ -133,7 +132,7 @@ namespace IS.DaldeNia.Platform.Common
         /// <returns></returns>
         public IEnumerable<PropertyInfo> GetProperties(object domainObject)
         {
-            return (domainObject.GetType().GetProperties());
+            return domainObject.GetType().GetProperties();
         }
     }
 }

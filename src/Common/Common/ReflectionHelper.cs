@@ -60,10 +60,10 @@ namespace IS.DaldeNia.Platform.Common
             try
             {
                 if (one == null)
-                    throw new ApplicationException(string.Format("Объект №1 = null"));
+                    throw new ApplicationException("Объект №1 = null");
 
                 if (two == null)
-                    throw new ApplicationException(string.Format("Объект №2 = null"));
+                    throw new ApplicationException("Объект №2 = null");
 
                 if (one.GetType() != two.GetType())
                     throw new ApplicationException(string.Format("Попытка сравнить объекты разных типов: {0} и {1}.", one.GetType().Name,two.GetType().Name));
@@ -71,7 +71,7 @@ namespace IS.DaldeNia.Platform.Common
                 var properties = one.GetType().GetProperties().Where(x => x.PropertyType.IsSimpleType() && x.GetIndexParameters().Length == 0).ToList();
 
                 if (excludeFields != null)
-                    foreach (var exclude in excludeFields.ToList())
+                    foreach (var exclude in excludeFields)
                     {
                         var removeProperty = properties.Where(x => x.Name == exclude).FirstOrDefault();
                         if (removeProperty != default(PropertyInfo))

@@ -1,6 +1,3 @@
-using System.Reflection.Emit;
-using System.Runtime.Remoting.Messaging;
-
 namespace IS.DaldeNia.Platform.Common
 {
     /// <summary>

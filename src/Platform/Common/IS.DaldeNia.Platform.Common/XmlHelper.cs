@@ -20,9 +20,7 @@ namespace IS.DaldeNia.Platform.Common
             }
             xml.AppendFormat("</{0}>", xmlRootName);
 
-            string xmlData = xml.ToString();
-
-            return xmlData;
+            return xml.ToString();
         }
     }
 }

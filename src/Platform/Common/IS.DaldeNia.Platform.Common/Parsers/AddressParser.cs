@@ -166,8 +166,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         /// <returns>Представление адреса</returns>
         public static AddressView Address(string address)
         {
-            string[] addrParts = new string[0];
-            addrParts = address?.Split(',');
+            string[] addrParts = address?.Split(',');
             var addr = new AddressView();
 
             for (var i = 0; i < addrParts?.Length; i++)
@@ -233,8 +232,7 @@ namespace IS.DaldeNia.Platform.Common.Parsers
         /// <returns></returns>
         public static BirthPlaceView BirthPlace(string birthPlace)
         {
-            string[] addrParts = new string[0];
-            addrParts = birthPlace?.Split(new[] { ',' }, 5);
+            string[] addrParts = birthPlace?.Split(new[] { ',' }, 5);
             var addr = new BirthPlaceView();
 
             for (var i = 0; i < addrParts?.Length; i++)
